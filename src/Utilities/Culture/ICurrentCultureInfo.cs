@@ -1,0 +1,7 @@
+using System.Globalization;
+
+namespace DeepL.Utilities.Culture {
+    public interface ICurrentCultureInfo {
+        CultureInfo CurrentCulture { get; }
+    }
+}
